@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class CarMain : MonoBehaviour {
+
+	public bool carParked;	//set by Garage while the car stands parked in the parking area
+	
+	private pauseMenu PauseMenu;
+	private sayac Sayac;
+
+	// this script is attached to the object "MAIN" beside pauseMenu and sayac
+	// a parked car opens the level complete screen, a finished countdown the game over screen
+
+	void Start ()
+	{
+		PauseMenu = GameObject.Find("MAIN").GetComponent<pauseMenu>();
+		Sayac = GameObject.Find("MAIN").GetComponent<sayac>();
+	}
+
+	void Update ()
+	{
+		if (!PauseMenu.paused)
+		{
+			if (carParked)
+				PauseMenu.bolumTamamlandiMi = true;
+			else if (Sayac.zamanBittiMi)
+				PauseMenu.oyunBittiMi = true;
+			else
+				return;
+			PauseMenu.pauseGame ();
+			PauseMenu.paused = true;
+		}
+	}
+}
