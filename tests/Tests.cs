@@ -186,7 +186,7 @@ public class Tests
 		Program.Frame("wait 30.5");
 		Assert.Equal("0:59", Countdown);
 		Program.Frame("esc");
-		Program.Frame("wait 100");
+		Program.Frame("wait 100000");
 		Assert.Equal("0:59", Countdown);
 		Program.Frame("esc");
 		Program.Frame("wait 60");
