@@ -70,12 +70,12 @@ public static class Program
 		pedals.geriTextures.pixelInset = geriPedal;
 
 		loading loader = new GameObject("loading").AddComponent<loading>();
-		loader.loadingTexture = (Texture2D)Blank("loadingTexture");
+		loader.loadingTexture = Blank("loadingTexture");
 		loader.bolumX = 2;
 		loader.bolumY = 4;
 	}
 
-	static Texture Blank(string name)
+	static Texture2D Blank(string name)
 	{
 		return new Texture2D { name = name };
 	}

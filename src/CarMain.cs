@@ -12,8 +12,9 @@ public class CarMain : MonoBehaviour {
 
 	void Start ()
 	{
-		PauseMenu = GameObject.Find("MAIN").GetComponent<pauseMenu>();
-		Sayac = GameObject.Find("MAIN").GetComponent<sayac>();
+		GameObject main = GameObject.Find("MAIN");
+		PauseMenu = main.GetComponent<pauseMenu>();
+		Sayac = main.GetComponent<sayac>();
 	}
 
 	void Update ()
