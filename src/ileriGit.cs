@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Pedal state lives in statics so other scripts can read it without a reference; the values stay
-/// as last set until a touch over the pedal ends.
+/// Pedal state lives in statics so other scripts can read it without a reference; each frame a pedal
+/// is held only while an active touch lies over it.
 /// </summary>
 public class ileriGit : MonoBehaviour {
 	public static int deger;
@@ -14,6 +14,7 @@ public class ileriGit : MonoBehaviour {
 	{ 
 		// kod parçası çok fazla dokunmaya falan başlarsa ekranın solundaki direkşın dokunamıyordu onun için yapılan bir şey
 		Touch[] aTouches = Input.touches;
+		deger = geriDeger = 0;
 		foreach(Touch cTouch in aTouches)
 			if(cTouch.phase != TouchPhase.Ended && cTouch.phase != TouchPhase.Canceled )
 			{
@@ -26,8 +27,7 @@ public class ileriGit : MonoBehaviour {
 			
 			else
 			{
-				// Release only clears a pedal if the ending touch is still over it; a finger that
-				// slides off before lifting leaves the pedal held.
+				// An ending touch over a pedal releases it.
 				if (ileriTextures.HitTest(cTouch.position)) deger = 0;
 				if (geriTextures.HitTest(cTouch.position)) geriDeger = 0;
 			}	

@@ -221,9 +221,7 @@ public class pauseMenu : MonoBehaviour {
 				
 				if (GUI.Button(new Rect(Screen.width - (Screen.width / KoordinatX), Screen.height - (Screen.height / KoordinatY)+240, Screen.width - (Screen.width / BolumX), Screen.height - (Screen.height / BolumY)), MainMenu))
 				{
-					// Main menu resets only the time scale; audio pause and cursor lock stay as
-					// they were.
-					Time.timeScale = 1;
+					resumeGame ();
 					Application.LoadLevel (0);
 				}
 				

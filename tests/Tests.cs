@@ -50,16 +50,16 @@ public class Tests
 	}
 
 	[Fact]
-	public void PedalsAreHeldByActiveTouchesAndReleasedOnlyOverThemselves()
+	public void PedalsAreHeldOnlyWhileATouchLiesOverThem()
 	{
 		Program.Start();
 		Program.Frame("touch 700 80 Began touch 80 80 Stationary");
 		Assert.Equal(1, ileriGit.deger);
 		Assert.Equal(-1, ileriGit.geriDeger);
-		Program.Frame("touch 700 80 Ended touch 400 300 Canceled");
+		Program.Frame("touch 700 80 Ended touch 80 80 Stationary touch 400 300 Canceled");
 		Assert.Equal(0, ileriGit.deger);
 		Assert.Equal(-1, ileriGit.geriDeger);
-		Program.Frame("touch 80 80 Canceled");
+		Program.Frame("touch 300 300 Moved");
 		Assert.Equal(0, ileriGit.geriDeger);
 	}
 
@@ -137,6 +137,7 @@ public class Tests
 		Program.Frame("click 350 380");
 		Assert.Equal(0, Application.loadedLevel);
 		Assert.Equal(1, Time.timeScale);
+		Assert.False(AudioListener.pause || Screen.lockCursor || !Screen.showCursor);
 	}
 
 	[Fact]
