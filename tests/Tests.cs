@@ -12,7 +12,6 @@ public class Tests
 		PlayerPrefs.path = Path.GetTempFileName();
 		Time.timeScale = 1;
 		AudioListener.pause = false;
-		ileriGit.deger = ileriGit.geriDeger = 0;
 	}
 
 	static pauseMenu Menu { get { return GameObject.Find("MAIN").GetComponent<pauseMenu>(); } }
