@@ -125,7 +125,7 @@ public class pauseMenu : MonoBehaviour {
 			Screen.showCursor = false;
 			Screen.lockCursor = true;
 
-			GUI.DrawTexture(new Rect(new Rect (Screen.width - (Screen.width/2.96f), Screen.height -(Screen.height / 1.85f), Screen.width - (Screen.width / 1.41f), Screen.height - (Screen.height / 0.88f))), direksiBoyutText,ScaleMode.ScaleToFit, true, 3.56f);
+			GUI.DrawTexture(new Rect (Screen.width - (Screen.width/2.96f), Screen.height -(Screen.height / 1.85f), Screen.width - (Screen.width / 1.41f), Screen.height - (Screen.height / 0.88f)), direksiBoyutText,ScaleMode.ScaleToFit, true, 3.56f);
 
 			// The slider reads and writes the preference every frame, so the saved size always
 			// matches the slider and stays in 100 to 400.
