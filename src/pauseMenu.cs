@@ -263,14 +263,14 @@ public class pauseMenu : MonoBehaviour {
 	/// <summary>
 	/// The index must be within leveller, or the array write throws before anything is saved.
 	/// </summary>
-	public void levelKaydet(object levelNumarasi)
-	{ leveller[(int)levelNumarasi] = 100;
+	public void levelKaydet(int levelNumarasi)
+	{ leveller[levelNumarasi] = 100;
 		
 		
 		
 		
 		// Saved under "level" plus the scene index, for example "level2" holds 100.
-		PlayerPrefs.SetInt("level"+levelNumarasi,(leveller[(int)levelNumarasi]));
+		PlayerPrefs.SetInt("level"+levelNumarasi,(leveller[levelNumarasi]));
 		print ("level  " + levelNumarasi + "   kayıt edildi");
 		
 		
