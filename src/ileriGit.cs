@@ -13,9 +13,8 @@ public class ileriGit : MonoBehaviour {
 	public void Update()
 	{ 
 		// kod parçası çok fazla dokunmaya falan başlarsa ekranın solundaki direkşın dokunamıyordu onun için yapılan bir şey
-		Touch[] aTouches = Input.touches;
 		deger = geriDeger = 0;
-		foreach(Touch cTouch in aTouches)
+		foreach(Touch cTouch in Input.touches)
 			if(cTouch.phase != TouchPhase.Ended && cTouch.phase != TouchPhase.Canceled )
 			{
 				// A touch in any active phase over a pedal presses it, so several fingers can hold
