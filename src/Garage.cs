@@ -34,16 +34,16 @@ public class Garage : MonoBehaviour {
 			if (theCar) 
 			{
 				// get bounds of parking area
-				Bounds sensor = gameObject.collider.bounds;
+				Bounds parkingArea = gameObject.collider.bounds;
 	
 				// find sensors objects that tagged as "carsensor"
-				GameObject[] AllCars = GameObject.FindGameObjectsWithTag("carsensor");
+				GameObject[] carSensors = GameObject.FindGameObjectsWithTag("carsensor");
 				
 				// for each carsensor, check if it is inside the bounds, if yes, increase counter
-				foreach( GameObject obj in AllCars) {
+				foreach( GameObject obj in carSensors) {
 					// Sensors are counted by world position inside the parking collider's bounds;
 					// every tagged sensor in the scene counts, not only this car's.
-					if(sensor.Contains(obj.transform.position)) 
+					if(parkingArea.Contains(obj.transform.position)) 
 						countMe++;
 					
 				}
